@@ -50,9 +50,10 @@ namespace Microsoft.SharePoint.Workflow
 
         public SPWorkflow(SPWeb web, Guid instanceId)
         {
+            SPWorkflow held = web.Workflows[instanceId];
             this.web = web;
-            ParentListId = web.Workflows[instanceId].ParentListId;
-            TemplateId = web.Workflows[instanceId].TemplateId;
+            ParentListId = held.ParentListId;
+            TemplateId = held.TemplateId;
         }
 
         public SPList ParentList { get { return web.Lists[ParentListId]; } }
