@@ -52,8 +52,7 @@ namespace Microsoft.SharePoint.Samples.Workflow
             try
             {
                 // get workflow instance, then workflow association
-                Guid WorkflowInstanceGuid = new Guid((string)m_task["WorkflowInstanceID"]);
-                workflow = new SPWorkflow(Web, WorkflowInstanceGuid);
+                workflow = new SPWorkflow(Web, new Guid((string)m_task["WorkflowInstanceID"]));
             }
             catch
             {
@@ -72,8 +71,7 @@ namespace Microsoft.SharePoint.Samples.Workflow
             }
             if (PList == null) throw (new SPException("The association has no Parent List"));
 
-            SPWorkflowAssociationCollection  assocCollection = PList.WorkflowAssociations;
-            assocTemplate = assocCollection[ workflow.TemplateId ];
+            assocTemplate = PList.WorkflowAssociations[workflow.TemplateId];
 
 
             // build string from item name
